@@ -1,8 +1,9 @@
 /*
  * Generic storage interfaces for the module's entities: IJmCommonRepository adds, deletes and
  * queries, while IJmCommonSearchDb only returns queries, each limited to types derived from
- * WeixinMPAggregateRoot.
+ * WeixinMPAggregateRoot. JmCommonRepository implements both over JmCommonDbContext.
  */
+using Microsoft.EntityFrameworkCore;
 using Sysato.Module.Common.Domain;
 using Moonlit.Data;
 using System.Linq;
@@ -20,5 +21,43 @@ namespace Sysato.Module.Common
     public interface IJmCommonSearchDb
     {
         IQueryable<T> GetQuery<T>() where T : WeixinMPAggregateRoot;
+    }
+
+    public class JmCommonRepository : IJmCommonRepository, IJmCommonSearchDb
+    {
+        private readonly DbContext _dbContext;
+
+        public JmCommonRepository(JmCommonDbContext dbContext)
+        {
+            _dbContext = dbContext;
+        }
+
+        /// <summary>
+        /// Adds the entity and saves at once, so its Id is set on return.
+        /// </summary>
+        public void Add<T>(T entity) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain
+        {
+            _dbContext.Set<T>().Add(entity);
+            _dbContext.SaveChanges();
+        }
+
+        public IQueryable<T> Query<T>() where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain
+        {
+            return _dbContext.Set<T>();
+        }
+
+        /// <summary>
+        /// Deletes the entity and saves at once.
+        /// </summary>
+        public void Delete<T>(T wxMpMenuItem) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain
+        {
+            _dbContext.Set<T>().Remove(wxMpMenuItem);
+            _dbContext.SaveChanges();
+        }
+
+        public IQueryable<T> GetQuery<T>() where T : WeixinMPAggregateRoot
+        {
+            return _dbContext.Set<T>();
+        }
     }
 }

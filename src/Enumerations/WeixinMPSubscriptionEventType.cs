@@ -168,6 +168,6 @@ namespace Sysato.Module.Common.Enumerations
         /// <summary>
         /// 点击菜单跳转小程序的事件推送
         /// </summary>
-        public static WeixinMPSubscriptionEventType MenuViewMiniProgram = new(19, "弹出地理位置选择器的事件推送", (e, m) => ((ViewMiniProgramEventMessage)m).EventKey == e.Parameter);
+        public static WeixinMPSubscriptionEventType MenuViewMiniProgram = new(19, "点击菜单跳转小程序的事件推送", (e, m) => ((ViewMiniProgramEventMessage)m).EventKey == e.Parameter);
     }
 }
