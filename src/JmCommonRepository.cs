@@ -15,7 +15,7 @@ namespace Sysato.Module.Common
     {
         void Add<T>(T entity) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain;
         IQueryable<T> Query<T>() where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain;
-        void Delete<T>(T wxMpMenuItem) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain;
+        void Delete<T>(T entity) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain;
     }
 
     public interface IJmCommonSearchDb
@@ -49,9 +49,9 @@ namespace Sysato.Module.Common
         /// <summary>
         /// Deletes the entity and saves at once.
         /// </summary>
-        public void Delete<T>(T wxMpMenuItem) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain
+        public void Delete<T>(T entity) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain
         {
-            _dbContext.Set<T>().Remove(wxMpMenuItem);
+            _dbContext.Set<T>().Remove(entity);
             _dbContext.SaveChanges();
         }
 

@@ -41,7 +41,7 @@ namespace Sysato.Module.Common.Enumerations
         /// Fallback returns the runtime class name followed by a fixed suffix instead of throwing,
         /// so a kind without an override still yields a string.
         /// </summary>
-        public virtual string GetText(WeixinMenuItemBase argSource) {
+        public virtual string GetText(WeixinMenuItemBase menuItem) {
             return this.GetType().Name + " 未实现";
         }
 
@@ -82,16 +82,16 @@ namespace Sysato.Module.Common.Enumerations
             /// GetText casts to the platform class this kind creates, so passing an object built by
             /// another kind throws InvalidCastException.
             /// </summary>
-            public override string GetText(WeixinMenuItemBase argSource) {
-                return ((WeixinMenuClicked)argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) {
+                return ((WeixinMenuClicked)menuItem).Text;
             }
         }
 
         public class WxMenuItemViewType : WxmpMenuItemType
         {
             public WxMenuItemViewType() : base(2, "点击菜单跳转链接时的事件推送", "view") { }
-            public override string GetText(WeixinMenuItemBase argSource) {
-                return ((WeixinMenuView)argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) {
+                return ((WeixinMenuView)menuItem).Text;
             }
             /// <summary>
             /// View buttons take Url instead of Key, so a row of this kind needs Url set.
@@ -108,8 +108,8 @@ namespace Sysato.Module.Common.Enumerations
                 return new WeixinMenuScanCodePush(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) {
-                return ((WeixinMenuScanCodePush)argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) {
+                return ((WeixinMenuScanCodePush)menuItem).Text;
             }
         }
 
@@ -124,8 +124,8 @@ namespace Sysato.Module.Common.Enumerations
                 return new WeixinMenuScanCodeWaitMsg(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) {
-                return ((WeixinMenuScanCodeWaitMsg)argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) {
+                return ((WeixinMenuScanCodeWaitMsg)menuItem).Text;
             }
         }
 
@@ -136,8 +136,8 @@ namespace Sysato.Module.Common.Enumerations
                 return new WeixinMenuPicSysPhoto(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) {
-                return ((WeixinMenuPicSysPhoto)argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) {
+                return ((WeixinMenuPicSysPhoto)menuItem).Text;
             }
         }
 
@@ -148,8 +148,8 @@ namespace Sysato.Module.Common.Enumerations
                 return new WeixinMenuPicPhotoOrAlbum(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) {
-                return ((WeixinMenuPicPhotoOrAlbum)argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) {
+                return ((WeixinMenuPicPhotoOrAlbum)menuItem).Text;
             }
         }
 
@@ -160,8 +160,8 @@ namespace Sysato.Module.Common.Enumerations
                 return new WeixinMenuPicWeixin(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) {
-                return ((WeixinMenuPicWeixin)argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) {
+                return ((WeixinMenuPicWeixin)menuItem).Text;
             }
         }
 
@@ -172,8 +172,8 @@ namespace Sysato.Module.Common.Enumerations
                 return new WeixinMenuLoccationSelect(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) {
-                return ((WeixinMenuLoccationSelect)argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) {
+                return ((WeixinMenuLoccationSelect)menuItem).Text;
             }
         }
         public class WxMenuItemMiniProgramType : WxmpMenuItemType
@@ -185,8 +185,8 @@ namespace Sysato.Module.Common.Enumerations
                 return new WeixinMenuMiniProgram(wxMenuItem.AppId,wxMenuItem.Path, wxMenuItem.Url, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) {
-                return ((WeixinMenuMiniProgram)argSource).Text ;
+            public override string GetText(WeixinMenuItemBase menuItem) {
+                return ((WeixinMenuMiniProgram)menuItem).Text ;
             }
         }
 
