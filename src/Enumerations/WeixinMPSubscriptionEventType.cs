@@ -39,64 +39,58 @@ namespace Sysato.Module.Common.Enumerations
         /// </summary>
         public static WeixinMPSubscriptionEventType From(IRequestMessage requestMessage)
         {
-            WeixinMPSubscriptionEventType result;
             // The checks run in this order and the first type test that succeeds wins, so if one
             // message class derives from another listed later, the earlier branch takes it.
             if (requestMessage is TextMessage)
             {
-                result = Text;
+                return Text;
             }
             else if (requestMessage is ImageMessage)
             {
-                result = Image;
+                return Image;
             }
             else if (requestMessage is SubscribeEventMessage)
             {
-                result = Subscribe;
+                return Subscribe;
             }
             else if (requestMessage is ClickEventMessage)
             {
-                result = MenuClick;
+                return MenuClick;
             }
             else if (requestMessage is ViewEventMessage)
             {
-                result = MenuView;
+                return MenuView;
             }
             else if (requestMessage is ScanCodePushEventMessage)
             {
-                result = MenuScancodePush;
+                return MenuScancodePush;
             }
             else if (requestMessage is ScanCodeWaitMsgEventMessage)
             {
-                result = MenuScanCodeWaitMsg;
+                return MenuScanCodeWaitMsg;
             }
             else if (requestMessage is PicSysPhotoEventMessage)
             {
-                result = MenuPicSysPhoto;
+                return MenuPicSysPhoto;
             }
             else if (requestMessage is PicPhotoOrAlbumEventMessage)
             {
-                result = MenuPicPhotoOrAlbum;
+                return MenuPicPhotoOrAlbum;
             }
             else if (requestMessage is PicWeixinEventMessage)
             {
-                result = MenuPicWeixin;
+                return MenuPicWeixin;
             }
             else if (requestMessage is LocationSelectEventMessage)
             {
-                result = MenuLocationSelect;
+                return MenuLocationSelect;
             }
-            else
+            else if (requestMessage is ViewMiniProgramEventMessage)
             {
-                // Last case: ViewMiniProgramEventMessage maps to MenuViewMiniProgram (id 19); any
-                // other message ends here with null.
-                if (!(requestMessage is ViewMiniProgramEventMessage))
-                {
-                    return null;
-                }
-                result = MenuViewMiniProgram;
+                return MenuViewMiniProgram;
             }
-            return result;
+            // Any other message ends here with null.
+            return null;
         }
 
         /// <summary>
