@@ -49,23 +49,23 @@ namespace Sysato.Module.Common.Enumerations
         /// Each static field is created from its nested subclass, so calling CreateMenuItem or
         /// GetText on, for example, Click dispatches to WxMenuItemClickType's overrides.
         /// </summary>
-        public static WxmpMenuItemType Click = new WxmpMenuItemType.WxMenuItemClickType();
+        public static WxmpMenuItemType Click = new WxMenuItemClickType();
 
-        public static WxmpMenuItemType View = new WxmpMenuItemType.WxMenuItemViewType();
+        public static WxmpMenuItemType View = new WxMenuItemViewType();
 
-        public static WxmpMenuItemType ScancodePush = new WxmpMenuItemType.WxMenuItemScancodePushType();
+        public static WxmpMenuItemType ScancodePush = new WxMenuItemScancodePushType();
 
-        public static WxmpMenuItemType ScancodeWaitmsg = new WxmpMenuItemType.WxMenuItemScancodeWaitmsgType();
+        public static WxmpMenuItemType ScancodeWaitmsg = new WxMenuItemScancodeWaitmsgType();
 
-        public static WxmpMenuItemType PicSysphoto = new WxmpMenuItemType.WxMenuItemPicSysphotoType();
+        public static WxmpMenuItemType PicSysphoto = new WxMenuItemPicSysphotoType();
 
-        public static WxmpMenuItemType PicPhotoOrAlbum = new WxmpMenuItemType.WxMenuItemPicPhotoOrAlbumType();
+        public static WxmpMenuItemType PicPhotoOrAlbum = new WxMenuItemPicPhotoOrAlbumType();
 
-        public static WxmpMenuItemType PicWeixin = new WxmpMenuItemType.WxMenuItemPicWeixinType();
+        public static WxmpMenuItemType PicWeixin = new WxMenuItemPicWeixinType();
 
-        public static WxmpMenuItemType LocationSelect = new WxmpMenuItemType.WxMenuItemLocationSelectType();
+        public static WxmpMenuItemType LocationSelect = new WxMenuItemLocationSelectType();
 
-        public static WxmpMenuItemType MiniProgram = new WxmpMenuItemType.WxMenuItemMiniProgramType();
+        public static WxmpMenuItemType MiniProgram = new WxMenuItemMiniProgramType();
 
         public class WxMenuItemClickType : WxmpMenuItemType
         {
