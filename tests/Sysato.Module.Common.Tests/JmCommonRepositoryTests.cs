@@ -4,6 +4,7 @@
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Sysato.Module.Common.Domain;
+using Sysato.Module.Common.Enumerations;
 using System.Linq;
 using Xunit;
 
@@ -22,8 +23,8 @@ namespace Sysato.Module.Common.Tests
 
             var account = new WxmpAccount { Name = "示例公众号", AppId = "wx123", IsEnabled = true };
             repository.Add(account);
-            repository.Add(new WxmpMenuItem { WxmpAccountId = account.Id, Type = 1, Key = "news", Text = "最新消息" });
-            repository.Add(new WxmpSubscriptionEvent { AccountId = account.Id, Type = 2, Parameter = "hello", ReplyContent = "你好" });
+            repository.Add(new WxmpMenuItem { WxmpAccountId = account.Id, Type = WxmpMenuItemType.Click.Id, Key = "news", Text = "最新消息" });
+            repository.Add(new WxmpSubscriptionEvent { AccountId = account.Id, Type = WeixinMPSubscriptionEventType.Text.Id, Parameter = "hello", ReplyContent = "你好" });
 
             Assert.Equal("示例公众号", repository.Query<WxmpAccount>().Single(a => a.AppId == "wx123").Name);
             Assert.Equal("news", repository.GetQuery<WxmpMenuItem>().Single(m => m.WxmpAccountId == account.Id).Key);

@@ -28,22 +28,22 @@ namespace Sysato.Module.Common.Tests
         [Fact]
         public void TestMatchesTheRuleAgainstTheMessage()
         {
-            var textRule = new WxmpSubscriptionEvent { Type = 2, Parameter = "hello" };
+            var textRule = new WxmpSubscriptionEvent { Type = WeixinMPSubscriptionEventType.Text.Id, Parameter = "hello" };
             Assert.True(WeixinMPSubscriptionEventType.Text.Test(textRule, new TextMessage { Content = "hello" }));
             Assert.False(WeixinMPSubscriptionEventType.Text.Test(textRule, new TextMessage { Content = "Hello" }));
 
-            var clickRule = new WxmpSubscriptionEvent { Type = 11, Parameter = "news" };
+            var clickRule = new WxmpSubscriptionEvent { Type = WeixinMPSubscriptionEventType.MenuClick.Id, Parameter = "news" };
             Assert.True(WeixinMPSubscriptionEventType.MenuClick.Test(clickRule, new ClickEventMessage { EventKey = "news" }));
             Assert.False(WeixinMPSubscriptionEventType.MenuClick.Test(clickRule, new ClickEventMessage { EventKey = "help" }));
 
-            var subscribeRule = new WxmpSubscriptionEvent { Type = 1 };
+            var subscribeRule = new WxmpSubscriptionEvent { Type = WeixinMPSubscriptionEventType.Subscribe.Id };
             Assert.True(WeixinMPSubscriptionEventType.Subscribe.Test(subscribeRule, new SubscribeEventMessage()));
         }
 
         [Fact]
         public void TestThrowsOnAMessageOfTheWrongClass()
         {
-            var clickRule = new WxmpSubscriptionEvent { Type = 11, Parameter = "news" };
+            var clickRule = new WxmpSubscriptionEvent { Type = WeixinMPSubscriptionEventType.MenuClick.Id, Parameter = "news" };
             Assert.Throws<InvalidCastException>(() => WeixinMPSubscriptionEventType.MenuClick.Test(clickRule, new ImageMessage()));
         }
     }

@@ -15,7 +15,7 @@ namespace Sysato.Module.Common.Tests
         [Fact]
         public void AKeyKindCopiesKeyAndText()
         {
-            var row = new WxmpMenuItem { Type = 1, Key = "news", Text = "最新消息", Url = "https://example.com/" };
+            var row = new WxmpMenuItem { Type = WxmpMenuItemType.Click.Id, Key = "news", Text = "最新消息", Url = "https://example.com/" };
             WxmpMenuItemType kind = Enumeration.FromId<WxmpMenuItemType>(row.Type);
 
             var button = Assert.IsType<WeixinMenuClicked>(kind.CreateMenuItem(row));
